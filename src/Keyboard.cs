@@ -1,0 +1,105 @@
+using UnityEngine;
+
+
+public class Keyboard : MonoBehaviour {
+
+	public GameObject efek;
+	public Vector3 target;
+	// Use this for initialization
+	void Start () {
+		efek = Resources.Load<GameObject>("image/efek");
+		efek.GetComponent<GUITexture>().texture = Resources.Load<Texture2D>("image/KeyPad2/efek");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	void OnMouseDown(){
+		GetComponent<GUITexture>().color=new Color32(172,167,167,128);
+		float a = GameObject.Find("Camera UI").GetComponent<ResolutionManager>().ha;
+		if (a < 1) {
+			a=(1-a)/2;
+			a*=1280;
+		}else{
+			a=0;
+		}
+		// The effect is placed at the touch, 20 px lower, and sized at 7.375% by 4.84375% of the
+		// screen.
+		efek.GetComponent<GUITexture>().pixelInset=new Rect(Input.mousePosition.x,Input.mousePosition.y - 20,0.07375f*Screen.width,0.0484375f*Screen.height);
+
+		Instantiate(efek);
+	}
+	void OnMouseUp(){
+		audio.Play();
+		GetComponent<GUITexture>().color=new Color32(128,128,128,128);
+		GameObject gameManager= GameObject.Find("GameManager");
+		Soal soal = gameManager.GetComponent<Soal>();
+		GameObject dumy = GameObject.Find(soal.currPos);
+		if(!dumy.GetComponent<InfoSoal>().isLocked){
+			inputan();
+		}
+	}
+
+	void inputan(){
+		GameObject gameManager= GameObject.Find("GameManager");
+		Soal soal = gameManager.GetComponent<Soal>();
+		soal.undoFocusColor();
+		soal.isDoubleClick=false;
+		soal.isType=true;
+		GameObject dumy = GameObject.Find(soal.currPos);
+		GameObject camera = GameObject.Find("Main Camera");
+		camera.GetComponent<CameraFollow>().player = dumy.GetComponent<Transform>();
+		// The key's object name is the letter it types.
+		dumy.GetComponent<InfoSoal>().updateIsi(name);
+
+		string isHorizontal,no_soal;
+		no_soal = soal.no_soal;
+		string urutan =soal.urutan; 
+		if(soal.isHorizontal){
+			isHorizontal="H";
+		}else{
+			isHorizontal="V";
+		}
+
+		// Advances to the next box of the same answer. The position is zero-padded to two digits,
+		// so 03 becomes 04 and 09 becomes 10.
+		int temp = int.Parse(urutan);
+		temp++;
+		urutan=temp.ToString();
+		if(temp<10){
+			urutan="0"+urutan;
+		}
+		// FindObjectsOfTypeAll also returns inactive objects. Contains also matches shared boxes
+		// whose names join two keys.
+		GameObject[] obj = Resources.FindObjectsOfTypeAll<GameObject>();
+		var flag =false;
+		for(int i=0;i<obj.Length;i++)
+		{
+			if(obj[i].name.Contains(isHorizontal+no_soal+urutan)){
+				flag=true;
+				GameObject camera2 = GameObject.Find("GameManager");
+				Soal soal2 = camera2.GetComponent<Soal>();
+				camera2.GetComponent<Soal>().currPos=obj[i].name;
+				soal.urutan=urutan;
+				soal.ChangeFocusColor();
+			}
+		}
+		GameObject gm = GameObject.Find("GameManager");
+		gm.GetComponent<Soal>().cekHorizontal();
+		gm.GetComponent<Soal>().cekVertical();
+		// No next box means the answer's last letter was typed. Typing mode ends, and a locked box
+		// clears currPos.
+		if(!flag){
+			GameObject gm2 = GameObject.Find("GameManager");
+			Soal soal2 = gm2.GetComponent<Soal>();
+			soal2.ChangeFocusColor();
+			GameObject dum2 = GameObject.Find(gm2.GetComponent<Soal>().currPos);
+			if(dum2.GetComponent<InfoSoal>().isLocked){
+				gm2.GetComponent<Soal>().currPos=string.Empty;
+			}
+			soal2.isType=false;
+		}
+
+	}
+}

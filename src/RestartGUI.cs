@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class RestartGUI : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	/// <summary>
+	/// Shows the object named "RestartBox".
+	/// </summary>
+	public void open(){
+		GameObject.Find ("RestartBox").SetActive (true);
+	}
+}

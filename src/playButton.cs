@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class playButton : MonoBehaviour {
+
+	public AudioClip ganbatte;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void OnMouseDown (){
+		// Ignores clicks while its clip plays, so repeated taps queue no extra loads.
+		if(!audio.isPlaying){
+			StopAllAudio();
+			audio.Play();
+			// The delay lets the click sound start before the overlay and scene change.
+			Invoke("a",0.7f);
+		}
+	}
+	
+	void a(){
+		LoadingScreen.loadLevel("StageSelect");
+	}
+
+	public void StopAllAudio(){
+		AudioSource[] obj = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach(AudioSource audioS in obj){
+			if(audioS.tag == "bgm")
+				continue;
+			audioS.Stop();
+		}
+	}
+}

@@ -34,7 +34,6 @@ public class ScoreBoardCountA : MonoBehaviour {
 		} else if (score > 3 && score <= 7) {
 			GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = true;
 			GameObject.Find("3").GetComponent<SpriteRenderer>().enabled = true;
-			GameObject.Find("4").GetComponent<SpriteRenderer>().enabled = true;
 			grade.GetComponent<SpriteRenderer>().sprite = M3;
 		}  else if (score > 7 && score <= 10) {
 			GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = true;

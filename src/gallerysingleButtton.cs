@@ -19,15 +19,15 @@ public class gallerysingleButtton : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// Moves forward to the next finished stage. Past total it wraps to ID 1, which is loaded
-	/// without checking it is finished.
+	/// Moves forward to the next finished stage. Past total it wraps to ID 1, which is checked
+	/// like any other ID.
 	/// </summary>
 	void loadNext(){
 		controlID++;
 		if (controlID > total)
 		{
-			PlayerPrefs.SetInt("GalleryID",1);
-			Application.LoadLevel("GallerySingle");
+			controlID = 0;
+			loadNext();
 		}
 		else if (PlayerPrefs.GetInt (controlID + "isLevelFinished") == 1) {
 			PlayerPrefs.SetInt ("GalleryID", controlID);

@@ -185,6 +185,7 @@ namespace UnityEngine {
 		/// </summary>
 		public static void Reset() {
 			inFrame = false;
+			Application.FinishLoad();
 			foreach (GameObject g in objects.ToArray()) Object.Destroy(g);
 			invokes.Clear();
 			PlayerPrefs.DeleteAll();

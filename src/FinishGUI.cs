@@ -3,11 +3,16 @@ using UnityEngine;
 public class FinishGUI : MonoBehaviour {
 
 	private bool show = false;
+	Rect windowRect;
+
 	/// <summary>
-	/// Centres a 500 by 300 window using the screen size at construction. Later resolution changes
+	/// Centres a 500 by 300 window using the screen size at start. Later resolution changes
 	/// don't move it.
 	/// </summary>
-	Rect windowRect = new Rect((Screen.width - 500) / 2, (Screen.height - 300) / 2, 500, 300);
+	void Start()
+	{
+		windowRect = new Rect((Screen.width - 500) / 2, (Screen.height - 300) / 2, 500, 300);
+	}
 
 	void OnGUI()
 	{

@@ -35,8 +35,8 @@ public class Keyboard : MonoBehaviour {
 		GetComponent<GUITexture>().color=new Color32(128,128,128,128);
 		GameObject gameManager= GameObject.Find("GameManager");
 		Soal soal = gameManager.GetComponent<Soal>();
-		GameObject dumy = GameObject.Find(soal.currPos);
-		if(!dumy.GetComponent<InfoSoal>().isLocked){
+		GameObject dumy = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
+		if(dumy && !dumy.GetComponent<InfoSoal>().isLocked){
 			inputan();
 		}
 	}
@@ -47,7 +47,7 @@ public class Keyboard : MonoBehaviour {
 		soal.undoFocusColor();
 		soal.isDoubleClick=false;
 		soal.isType=true;
-		GameObject dumy = GameObject.Find(soal.currPos);
+		GameObject dumy = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
 		GameObject camera = GameObject.Find("Main Camera");
 		camera.GetComponent<CameraFollow>().player = dumy.GetComponent<Transform>();
 		// The key's object name is the letter it types.
@@ -94,7 +94,7 @@ public class Keyboard : MonoBehaviour {
 			GameObject gm2 = GameObject.Find("GameManager");
 			Soal soal2 = gm2.GetComponent<Soal>();
 			soal2.ChangeFocusColor();
-			GameObject dum2 = GameObject.Find(gm2.GetComponent<Soal>().currPos);
+			GameObject dum2 = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == gm2.GetComponent<Soal>().currPos);
 			if(dum2.GetComponent<InfoSoal>().isLocked){
 				gm2.GetComponent<Soal>().currPos=string.Empty;
 			}

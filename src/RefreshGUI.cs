@@ -3,15 +3,18 @@ using UnityEngine;
 public class RefreshGUI : MonoBehaviour {
 	
 	bool show;
+	Rect windowRect;
+	
 	/// <summary>
-	/// Centred from the screen size when the component is created; a 1024-wide screen gives x =
-	/// 262.
+	/// Centred from the screen size when the component starts; a 1024-wide screen gives x = 262.
 	/// </summary>
-	Rect windowRect = new Rect (
-		(Screen.width - 500) / 2,
-		(Screen.height - 300) / 2,
-		500, 300
-	);
+	void Start () {
+		windowRect = new Rect (
+			(Screen.width - 500) / 2,
+			(Screen.height - 300) / 2,
+			500, 300
+		);
+	}
 	
 	void OnGUI () {
 		GUI.skin.window.fontSize=50;

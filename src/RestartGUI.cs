@@ -16,6 +16,6 @@ public class RestartGUI : MonoBehaviour {
 	/// Shows the object named "RestartBox".
 	/// </summary>
 	public void open(){
-		GameObject.Find ("RestartBox").SetActive (true);
+		System.Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), box => box.name == "RestartBox").SetActive (true);
 	}
 }

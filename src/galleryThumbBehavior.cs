@@ -58,6 +58,8 @@ public class galleryThumbBehavior : MonoBehaviour {
 			audio.Play();
 			PlayerPrefs.SetInt ("GalleryID", int.Parse (name));
 			Invoke("loadLevel",.2f);
+			flag = false;
+			time1 = 0;
 		}
 	}
 	void OnMouseDown(){

@@ -159,7 +159,7 @@ public class JobTests : SceneTest {
 	public void TappingABoxShowsItsClueAndASharedBoxSwitches(){
 		Soal soal = Program.BuildExampleStage();
 		Engine.Frame();
-		GameObject shared = GameObject.Find("H0102A/V0101A");
+		GameObject shared = Box("H0102A/V0101A");
 		Engine.Click(shared);
 		Assert.Equal("Animal that purrs", GameObject.Find("Soal").GetComponent<GUIText>().text);
 		Assert.Equal("H0102A/V0101A", soal.currPos);
@@ -191,6 +191,7 @@ public class JobTests : SceneTest {
 		Assert.True(GameObject.Find("efek(Clone)") == null);
 
 		Engine.Click(GameObject.Find("A"));
+		Assert.Equal("A", Letter("H0102A/V0101A"));
 		Engine.Frame();
 		Assert.Equal(new Vector3(1, -1, -10), GameObject.Find("Main Camera").transform.position);
 		Engine.Click(GameObject.Find("T"));
@@ -221,6 +222,7 @@ public class JobTests : SceneTest {
 		Program.BuildExampleStage();
 		GameObject ok = new GameObject("ok", typeof(OkButton));
 		FinishGUI dialog = new GameObject("dialog", typeof(FinishGUI)).GetComponent<FinishGUI>();
+		Screen.width = 1024;
 		Engine.Frame(50);
 		Engine.Click(ok);
 		Assert.Equal(1, PlayerPrefs.GetInt("FinishTouch"));
@@ -232,6 +234,7 @@ public class JobTests : SceneTest {
 		GUI.pressed = "Yes";
 		Engine.Frame();
 		Assert.Equal("ScoreBoard", Application.loadedLevelName);
+		Assert.Equal(262f, GUI.lastDrawn.x);
 		Assert.Equal(2, PlayerPrefs.GetInt("FinishTouch"));
 		Assert.Equal(1, PlayerPrefs.GetInt("1isLevelFinishedFlag"));
 		Assert.Equal(1, PlayerPrefs.GetInt("1isLevelFinished"));
@@ -253,6 +256,7 @@ public class JobTests : SceneTest {
 		GameObject restart = new GameObject("Restart", typeof(GUITexture), typeof(AudioSource), typeof(RestartButton));
 		restart.GetComponent<RestartButton>().form = restartBox;
 		RefreshGUI refresh = new GameObject("refresh", typeof(RefreshGUI)).GetComponent<RefreshGUI>();
+		Screen.width = 1024;
 		Engine.Frame();
 		Assert.Equal(10, PlayerPrefs.GetInt("1CT"));
 
@@ -267,12 +271,15 @@ public class JobTests : SceneTest {
 		Assert.Equal("", PlayerPrefs.GetString("1newH0101C"));
 		Assert.Equal(0, PlayerPrefs.GetInt("1CT"));
 		Assert.Equal(0, PlayerPrefs.GetInt("1isLevelFinishedFlag"));
+		new GameObject("gui", typeof(RestartGUI)).GetComponent<RestartGUI>().open();
+		Assert.True(restartBox.activeSelf);
 
 		GameObject.Find("H0101C").GetComponent<InfoSoal>().updateIsi("C");
 		refresh.Open();
 		GUI.pressed = "Yes";
 		Engine.Frame();
 		Assert.Equal("", Letter("H0101C"));
+		Assert.Equal(262f, GUI.lastDrawn.x);
 	}
 
 	[Fact]
@@ -337,8 +344,12 @@ public class JobTests : SceneTest {
 		Engine.Frame(45);
 		Assert.Equal(0, PlayerPrefs.GetInt("GalleryID"));
 		thumbs[0].SendMessage("OnMouseDown");
-		Engine.Frame(70);
+		Engine.Frame(55);
 		Assert.Equal(1, PlayerPrefs.GetInt("GalleryID"));
+		thumbs[0].GetComponent<AudioSource>().Stop();
+		Engine.Frame();
+		Assert.False(thumbs[0].GetComponent<AudioSource>().isPlaying);
+		Engine.Frame(15);
 		Assert.Equal("GallerySingle", Application.loadedLevelName);
 
 		new GameObject("1", typeof(SpriteRenderer), typeof(AudioSource), typeof(galleryThumbBehavior));

@@ -18,12 +18,16 @@ public abstract class SceneTest {
 		}
 	}
 
+	protected static GameObject Box(string name){
+		return System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == name);
+	}
+
 	protected static string Letter(string box){
-		return GameObject.Find(box).transform.GetChild(0).GetComponent<TextMesh>().text;
+		return Box(box).transform.GetChild(0).GetComponent<TextMesh>().text;
 	}
 
 	protected static bool Locked(string box){
-		return GameObject.Find(box).GetComponent<InfoSoal>().isLocked;
+		return Box(box).GetComponent<InfoSoal>().isLocked;
 	}
 
 	protected static string Text(string name){

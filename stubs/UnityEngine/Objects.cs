@@ -84,8 +84,15 @@ namespace UnityEngine {
 			foreach (Component c in components.ToArray()) Engine.Call(c, methodName);
 		}
 
+		/// <summary>
+		/// A name with '/' is a path: the object is named by its last part and its parents by the parts before it.
+		/// </summary>
 		public static GameObject Find(string name) {
-			return Engine.objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+			string[] path = name.Split('/');
+			return Engine.objects.FirstOrDefault(g => g.activeInHierarchy && g.IsAt(path, path.Length - 1));
+		}
+		bool IsAt(string[] path, int i) {
+			return name == path[i] && (i == 0 || transform.parent is not null && transform.parent.gameObject.IsAt(path, i - 1));
 		}
 		public static GameObject[] FindGameObjectsWithTag(string tag) {
 			return Engine.objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();

@@ -86,6 +86,7 @@ namespace UnityEngine {
 
 	/// <summary>
 	/// A button answers true when the host pressed its label this frame; a window calls its function at once.
+	/// lastDrawn keeps the rect of the last window or texture drawn.
 	/// </summary>
 	public static class GUI {
 		public delegate void WindowFunction(int id);
@@ -93,7 +94,7 @@ namespace UnityEngine {
 		public static GUISkin skin = new GUISkin();
 		public static string pressed;
 		public static Rect lastDrawn;
-		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { func(id); return clientRect; }
+		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { lastDrawn = clientRect; func(id); return clientRect; }
 		public static bool Button(Rect position, string text) { return text == pressed; }
 		public static void DrawTexture(Rect position, Texture image) { lastDrawn = position; }
 	}

@@ -24,11 +24,11 @@ public class MenuScript : MonoBehaviour {
 			// two clips.
 			audio.PlayOneShot(exitt[Random.Range(0,2)]);
 			// The delay lets the exit clip play before quitting.
-			Invoke("a",0.7f);
+			Invoke("quit",0.7f);
 		}
 	}
 	
-	void a() {
+	void quit() {
 		Application.Quit();
 	}
 	

@@ -20,11 +20,11 @@ public class galleryButton : MonoBehaviour {
 			StopAllAudio();
 			audio.Play();
 			// The delay lets the click sound start before the overlay and scene change.
-			Invoke("a",0.5f);
+			Invoke("loadLevel",0.5f);
 		}
 	}
 	
-	void a(){
+	void loadLevel(){
 		LoadingScreen.loadLevel("Gallery");
 	}
 	

@@ -19,11 +19,11 @@ public class playButton : MonoBehaviour {
 			StopAllAudio();
 			audio.Play();
 			// The delay lets the click sound start before the overlay and scene change.
-			Invoke("a",0.7f);
+			Invoke("loadLevel",0.7f);
 		}
 	}
 	
-	void a(){
+	void loadLevel(){
 		LoadingScreen.loadLevel("StageSelect");
 	}
 

@@ -33,13 +33,13 @@ public class Box1 : MonoBehaviour {
 
 	public void StopAllAudio()
 	{
-		AudioSource[] audios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-		foreach (AudioSource audio in audios)
+		AudioSource[] sources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach (AudioSource source in sources)
 		{
-			if (audio.tag == "bgm")  //check if audio has tag "bgm"
+			if (source.tag == "bgm")  //check if audio has tag "bgm"
             continue;                  //if true skip this music
 
-			audio.Stop();
+			source.Stop();
 		}
 	}
 }

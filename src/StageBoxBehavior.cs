@@ -73,13 +73,13 @@ public class StageBoxBehavior : MonoBehaviour {
 	public void StopAllAudio() 
     {
 		// Stops every source except the one tagged "bgm", so the music keeps playing.
-		AudioSource[] ass = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-		foreach (var x  in  ass)
+		AudioSource[] sources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach (var source  in  sources)
 		{
-			if(x.tag=="bgm"){
+			if(source.tag=="bgm"){
 				continue;
 			} 
-			x.Stop();
+			source.Stop();
 		}
 	} 
 }

@@ -29,11 +29,11 @@ public class galleryButton : MonoBehaviour {
 	}
 	
 	public void StopAllAudio(){
-		AudioSource[] obj = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-		foreach(AudioSource audioS in obj){
-			if(audioS.tag == "bgm")
+		AudioSource[] sources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach(AudioSource source in sources){
+			if(source.tag == "bgm")
 				continue;
-			audioS.Stop();
+			source.Stop();
 		}
 	}
 }

@@ -31,13 +31,13 @@ public class rightSymbolBehavior : MonoBehaviour {
 	}
 
 	public void StopAllAudio(){
-		AudioSource[] audio = FindObjectsOfType(typeof(AudioSource)) as AudioSource[]; 
+		AudioSource[] sources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[]; 
 		
-		foreach (AudioSource a in audio) {
-			if(a.tag =="bgm"){
+		foreach (AudioSource source in sources) {
+			if(source.tag =="bgm"){
 				continue;
 			}
-			a.Stop();
+			source.Stop();
 		}
 	}
 }

@@ -35,8 +35,8 @@ public class Keyboard : MonoBehaviour {
 		GetComponent<GUITexture>().color=new Color32(128,128,128,128);
 		GameObject gameManager= GameObject.Find("GameManager");
 		Soal soal = gameManager.GetComponent<Soal>();
-		GameObject dumy = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
-		if(dumy && !dumy.GetComponent<InfoSoal>().isLocked){
+		GameObject currentBox = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
+		if(currentBox && !currentBox.GetComponent<InfoSoal>().isLocked){
 			inputan();
 		}
 	}
@@ -47,58 +47,53 @@ public class Keyboard : MonoBehaviour {
 		soal.undoFocusColor();
 		soal.isDoubleClick=false;
 		soal.isType=true;
-		GameObject dumy = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
+		GameObject currentBox = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
 		GameObject camera = GameObject.Find("Main Camera");
-		camera.GetComponent<CameraFollow>().player = dumy.GetComponent<Transform>();
+		camera.GetComponent<CameraFollow>().player = currentBox.GetComponent<Transform>();
 		// The key's object name is the letter it types.
-		dumy.GetComponent<InfoSoal>().updateIsi(name);
+		currentBox.GetComponent<InfoSoal>().updateIsi(name);
 
-		string isHorizontal,no_soal;
+		string arah,no_soal;
 		no_soal = soal.no_soal;
 		string urutan =soal.urutan; 
 		if(soal.isHorizontal){
-			isHorizontal="H";
+			arah="H";
 		}else{
-			isHorizontal="V";
+			arah="V";
 		}
 
 		// Advances to the next box of the same answer. The position is zero-padded to two digits,
 		// so 03 becomes 04 and 09 becomes 10.
-		int temp = int.Parse(urutan);
-		temp++;
-		urutan=temp.ToString();
-		if(temp<10){
+		int next = int.Parse(urutan);
+		next++;
+		urutan=next.ToString();
+		if(next<10){
 			urutan="0"+urutan;
 		}
 		// FindObjectsOfTypeAll also returns inactive objects. Contains also matches shared boxes
 		// whose names join two keys.
-		GameObject[] obj = Resources.FindObjectsOfTypeAll<GameObject>();
-		var flag =false;
-		for(int i=0;i<obj.Length;i++)
+		GameObject[] objects = Resources.FindObjectsOfTypeAll<GameObject>();
+		var hasNext =false;
+		for(int i=0;i<objects.Length;i++)
 		{
-			if(obj[i].name.Contains(isHorizontal+no_soal+urutan)){
-				flag=true;
-				GameObject camera2 = GameObject.Find("GameManager");
-				Soal soal2 = camera2.GetComponent<Soal>();
-				camera2.GetComponent<Soal>().currPos=obj[i].name;
+			if(objects[i].name.Contains(arah+no_soal+urutan)){
+				hasNext=true;
+				soal.currPos=objects[i].name;
 				soal.urutan=urutan;
 				soal.ChangeFocusColor();
 			}
 		}
-		GameObject gm = GameObject.Find("GameManager");
-		gm.GetComponent<Soal>().cekHorizontal();
-		gm.GetComponent<Soal>().cekVertical();
+		soal.cekHorizontal();
+		soal.cekVertical();
 		// No next box means the answer's last letter was typed. Typing mode ends, and a locked box
 		// clears currPos.
-		if(!flag){
-			GameObject gm2 = GameObject.Find("GameManager");
-			Soal soal2 = gm2.GetComponent<Soal>();
-			soal2.ChangeFocusColor();
-			GameObject dum2 = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == gm2.GetComponent<Soal>().currPos);
-			if(dum2.GetComponent<InfoSoal>().isLocked){
-				gm2.GetComponent<Soal>().currPos=string.Empty;
+		if(!hasNext){
+			soal.ChangeFocusColor();
+			GameObject lastBox = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
+			if(lastBox.GetComponent<InfoSoal>().isLocked){
+				soal.currPos=string.Empty;
 			}
-			soal2.isType=false;
+			soal.isType=false;
 		}
 
 	}

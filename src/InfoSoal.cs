@@ -7,11 +7,11 @@ public class InfoSoal : MonoBehaviour {
 	private int noSoalHorizontal;
 	public bool isLocked;
 	private string jawaban;
-	private string boxnya;
+	private string saveKey;
 	public Sprite right,body,head;
 
 	public Transform txt;
-	private TextMesh txt2;
+	private TextMesh textMesh;
 
 	// Use this for initialization
 	void Start () {
@@ -20,10 +20,10 @@ public class InfoSoal : MonoBehaviour {
 
 		// The typed letter is saved per stage, keyed by the stage, then "new", then the object
 		// name.
-		boxnya = soal.gameStage+"new"+name;
+		saveKey = soal.gameStage+"new"+name;
 		txt=gameObject.transform.GetChild(0);
-		txt2=txt.GetComponent<TextMesh>();
-		txt2.text = PlayerPrefs.GetString(boxnya);
+		textMesh=txt.GetComponent<TextMesh>();
+		textMesh.text = PlayerPrefs.GetString(saveKey);
 		// A name encodes the box. Char 0 is H or V, chars 1-2 the clue number, 3-4 the position in
 		// the answer, and char 5 the answer letter.
 		if (string.Compare(name.Substring(0,1),"H")==0) {
@@ -63,9 +63,9 @@ public class InfoSoal : MonoBehaviour {
 				// second tap swaps them to switch direction.
 				if(name.Length>6)
 				{
-				string a = name.Substring(0,6);
-				string b = name.Substring(7,6);
-				name= b+"/"+a;
+				string first = name.Substring(0,6);
+				string second = name.Substring(7,6);
+				name= second+"/"+first;
 				if (string.Compare(name.Substring(0,1),"H")==0) {
 					isHorizontal=true;
 					noSoalHorizontal = int.Parse(name.Substring(1,2));
@@ -97,12 +97,12 @@ public class InfoSoal : MonoBehaviour {
 
 
 		soal.isType=false;
-		string dumy;
+		string clue;
 		if(isHorizontal){
-			dumy=soal.soalH[no];
+			clue=soal.soalH[no];
 			soal.isHorizontal=true;
 		}else{
-			dumy=soal.soalV[no];
+			clue=soal.soalV[no];
 			soal.isHorizontal=false;
 		}
 
@@ -112,19 +112,19 @@ public class InfoSoal : MonoBehaviour {
 
 		gameManager.GetComponent<Soal>().currPos=name;
 		GUIText activeQuestion=GameObject.Find("Soal").GetComponent<GUIText>();
-		activeQuestion.text = dumy;
+		activeQuestion.text = clue;
 
 	}
 
-	public void updateIsi(string a){
-		txt2.text=a;
-		PlayerPrefs.SetString(boxnya, a);
+	public void updateIsi(string letter){
+		textMesh.text=letter;
+		PlayerPrefs.SetString(saveKey, letter);
 	}
 
 	public void cekJawaban(){
 		// Compares the expected letter at index 5 with the typed text, so an empty box counts as
 		// wrong.
-		if (string.Compare (name.Substring (5, 1), txt2.text) == 0) 
+		if (string.Compare (name.Substring (5, 1), textMesh.text) == 0) 
 		{
 			GameObject gameManager= GameObject.Find("GameManager");
 			Soal soal = gameManager.GetComponent<Soal>();

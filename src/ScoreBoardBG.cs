@@ -5,99 +5,99 @@ using UnityEngine;
 /// the board.
 /// </summary>
 public class ScoreBoardBG : MonoBehaviour {
-	private int unlockedLevel;
+	private int currStage;
 
 	// Use this for initialization
 	void Start () {
-		unlockedLevel = PlayerPrefs.GetInt("CurrentStage");
+		currStage = PlayerPrefs.GetInt("CurrentStage");
 
 		// The sprite path uses the stage number, so each stage needs a matching image under
 		// image/Galery.
-		GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("image/Galery/" + unlockedLevel);
+		GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("image/Galery/" + currStage);
 
 		// Stages without a branch here keep the position and scale set in the scene.
-		if (unlockedLevel == 1) {
+		if (currStage == 1) {
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 2) {
+		} else if (currStage == 2) {
 			transform.localPosition = new Vector3 (3.78f,-1.32f,0);
 			transform.localScale = new Vector3 (2f,2f,0);
-		} else if (unlockedLevel == 3) {
+		} else if (currStage == 3) {
 			transform.localPosition = new Vector3 (3.78f,0.29f,0);
 			transform.localScale = new Vector3 (2f,2f,0);
-		} else if (unlockedLevel == 4) {
-		} else if (unlockedLevel == 5) {
+		} else if (currStage == 4) {
+		} else if (currStage == 5) {
 			transform.localPosition = new Vector3 (0,0.6f,0);
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 6) {
+		} else if (currStage == 6) {
 			transform.localPosition = new Vector3 (0,0.6f,0);
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 7) {
+		} else if (currStage == 7) {
 			transform.localPosition = new Vector3 (-3.33f,-0f,0);
 			transform.localScale = new Vector3 (3f,3f,0);
-		} else if (unlockedLevel == 8) {
+		} else if (currStage == 8) {
 			transform.localPosition = new Vector3 (1.15f,-0f,0);
 			transform.localScale = new Vector3 (1.3f,1.3f,0);
-		} else if (unlockedLevel == 9) {
+		} else if (currStage == 9) {
 			transform.localPosition = new Vector3 (-1.44f,-0f,0);
 			transform.localScale = new Vector3 (3f,3f,0);
-		} else if (unlockedLevel == 10) {
+		} else if (currStage == 10) {
 			transform.localPosition = new Vector3 (0.64f,-0f,0);
 			transform.localScale = new Vector3 (2.3f,2.3f,0);
-		} else if (unlockedLevel == 11) {
+		} else if (currStage == 11) {
 			transform.localPosition = new Vector3 (-3.06f,-0f,0);
 			transform.localScale = new Vector3 (2.7f,2.7f,0);
-		} else if (unlockedLevel == 12) {
+		} else if (currStage == 12) {
 			transform.localPosition = new Vector3 (0f,-0f,0);
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 13) {
+		} else if (currStage == 13) {
 			transform.localPosition = new Vector3 (-2.66f,-0f,0);
 			transform.localScale = new Vector3 (2.3f,2.3f,0);
-		} else if (unlockedLevel == 14) {
+		} else if (currStage == 14) {
 			transform.localPosition = new Vector3 (0f,-0f,0);
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 15) {
+		} else if (currStage == 15) {
 			transform.localPosition = new Vector3 (0.87f,-0f,0);
 			transform.localScale = new Vector3 (1.6f,1.6f,0);
-		} else if (unlockedLevel == 17) {
+		} else if (currStage == 17) {
 			transform.localPosition = new Vector3 (0f,-0f,0);
 			transform.localScale = new Vector3 (1.1f,1.1f,0);
-		} else if (unlockedLevel == 18) {
+		} else if (currStage == 18) {
 			transform.localPosition = new Vector3 (0f,-0f,0);
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 19) {
+		} else if (currStage == 19) {
 			transform.localPosition = new Vector3 (0f,-0f,0);
 			transform.localScale = new Vector3 (1.2f,1.2f,0);
-		} else if (unlockedLevel == 20) {
+		} else if (currStage == 20) {
 			transform.localPosition = new Vector3 (3.36f,-0f,0);
 			transform.localScale = new Vector3 (2.3f,2.3f,0);
-		} else if (unlockedLevel == 21) {
+		} else if (currStage == 21) {
 			transform.localPosition = new Vector3 (1.71f,-0f,0);
 			transform.localScale = new Vector3 (2.2f,2.2f,0);
-		} else if (unlockedLevel == 22) {
+		} else if (currStage == 22) {
 			transform.localPosition = new Vector3 (0.13f,-0f,0);
 			transform.localScale = new Vector3 (2f,2f,0);
-		} else if (unlockedLevel == 23) {
+		} else if (currStage == 23) {
 			transform.localPosition = new Vector3 (-3.12f,-0f,0);
 			transform.localScale = new Vector3 (2.3f,2.3f,0);
-		} else if (unlockedLevel == 24) {
+		} else if (currStage == 24) {
 			transform.localPosition = new Vector3 (0.08f,-0f,0);
 			transform.localScale = new Vector3 (1.5f,1.5f,0);
-		} else if (unlockedLevel == 25) {
+		} else if (currStage == 25) {
 			transform.localPosition = new Vector3 (-0.13f,-0f,0);
 			transform.localScale = new Vector3 (1.3f,1.3f,0);
-		} else if (unlockedLevel == 26) {
+		} else if (currStage == 26) {
 			transform.localPosition = new Vector3 (-0.13f,-0f,0);
 			transform.localScale = new Vector3 (1.3f,1.3f,0);
-		} else if (unlockedLevel == 27) {
+		} else if (currStage == 27) {
 			transform.localPosition = new Vector3 (-0.13f,-0f,0);
 			transform.localScale = new Vector3 (1.3f,1.3f,0);
-		} else if (unlockedLevel == 28) {
+		} else if (currStage == 28) {
 			transform.localPosition = new Vector3 (-0.13f,-0f,0);
 			transform.localScale = new Vector3 (1.3f,1.3f,0);
-		} else if (unlockedLevel == 29) {
+		} else if (currStage == 29) {
 			transform.localPosition = new Vector3 (-4.22f,-0f,0);
 			transform.localScale = new Vector3 (3f,3f,0);
-		} else if (unlockedLevel == 30) {
+		} else if (currStage == 30) {
 			transform.localPosition = new Vector3 (-0.13f,-0f,0);
 			transform.localScale = new Vector3 (1.3f,1.3f,0);
 		}

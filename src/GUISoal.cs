@@ -15,7 +15,7 @@ public class GUISoal : MonoBehaviour {
 	void OnGUI(){
 		GUI.depth = guiDepth;
 		// heightP is a percentage of screen height, so 10 gives a band one tenth tall.
-		float dx =Screen.height * (heightP / 100);
-		GUI.DrawTexture(new Rect(0, 0, Screen.width, dx ), borderbox);
+		float bandHeight =Screen.height * (heightP / 100);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, bandHeight ), borderbox);
 	}
 }

@@ -15,15 +15,15 @@ public class StageBoxBehavior : MonoBehaviour {
 	void Start () {
 		// Box n needs (n-1)*6 total points summed from the "CT" keys of all earlier boxes. For
 		// example, box 3 needs 12.
-		int chapter = (int.Parse (this.name)-1)*6;
-		int latestStage = 0;
+		int pointsNeeded = (int.Parse (this.name)-1)*6;
+		int points = 0;
 		for (int s = 1; s < int.Parse(this.name); s++) {
 			if(PlayerPrefs.HasKey(s+"CT"))
-				latestStage += PlayerPrefs.GetInt(s+"CT");
+				points += PlayerPrefs.GetInt(s+"CT");
 		}
 		// The unlock is stored and never cleared here, so a box stays unlocked even if the sum
 		// later drops.
-		if(latestStage >= chapter)
+		if(points >= pointsNeeded)
 			PlayerPrefs.SetInt(this.name+"isLevelUnlocked",1);
 
 		if(PlayerPrefs.HasKey(this.name+"isLevelUnlocked")&&PlayerPrefs.GetInt(this.name+"isLevelUnlocked")==1) {

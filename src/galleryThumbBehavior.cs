@@ -14,21 +14,21 @@ public class galleryThumbBehavior : MonoBehaviour {
 		unlockedLevel = PlayerPrefs.GetInt ("LastStage");
 		// The object name is the stage number. Thumbs go in two columns, even at x=2 and odd at
 		// x=-2, with rows 4 units apart.
-		int test= int.Parse(name);
-		if( (test)%2==0)
+		int stage= int.Parse(name);
+		if( stage%2==0)
 		{
-			int a = test/2;
+			int a = stage/2;
 			Debug.Log(a);
-			int xnya = (a-1)*-4;
-			transform.localPosition = new Vector3(2,+xnya,0);
+			int y = (a-1)*-4;
+			transform.localPosition = new Vector3(2,y,0);
 		}
 		else{
-			// test/2 is integer division before it becomes a float, so 3 gives 1 and y=-4, the
+			// stage/2 is integer division before it becomes a float, so 3 gives 1 and y=-4, the
 			// same row as 4.
-			float a = test/2;
+			float a = stage/2;
 			Debug.Log (a);
-			float xnya = a*-4;
-			transform.localPosition = new Vector3(-2,+xnya,0);
+			float y = a*-4;
+			transform.localPosition = new Vector3(-2,y,0);
 		}
 
 		if (PlayerPrefs.GetInt(name+"isLevelFinished") == 1) {

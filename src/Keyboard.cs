@@ -89,8 +89,7 @@ public class Keyboard : MonoBehaviour {
 		// clears currPos.
 		if(!hasNext){
 			soal.ChangeFocusColor();
-			GameObject lastBox = System.Array.Find(GameObject.FindGameObjectsWithTag("Box"), box => box.name == soal.currPos);
-			if(lastBox.GetComponent<InfoSoal>().isLocked){
+			if(currentBox.GetComponent<InfoSoal>().isLocked){
 				soal.currPos=string.Empty;
 			}
 			soal.isType=false;
